@@ -1,0 +1,63 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// the scripts share static state
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// presses buttons through the example's own loading, and reads what was printed
+static class Play
+{
+	public static string Press(params string[] buttons) {
+		StringWriter printed = new StringWriter();
+		TextWriter shown = Console.Out;
+		Console.SetOut(printed);
+		foreach (string button in buttons) {
+			if (button.StartsWith("scene ")) {
+				Player.Load(button.Substring(6));
+			} else if (button.StartsWith("wait ")) {
+				for (int frame = int.Parse(button.Substring(5)); frame > 0; frame--) {
+					Player.Frame();
+				}
+			} else {
+				Assert.True(Player.Press(button), "no such button: " + button);
+			}
+		}
+		Console.SetOut(shown);
+		return printed.ToString();
+	}
+
+	public static string NewGame(params string[] buttons) {
+		return Press(new[] { "scene Title", "PushStartBt" }.Concat(buttons).ToArray());
+	}
+
+	public static GameObject Find(string name) {
+		return SceneManager.objects.First(o => o.name == name);
+	}
+
+	public static bool Shown(string name) {
+		return Find(name).activeSelf;
+	}
+
+	public static string At(string name) {
+		return Find(name).transform.localPosition.ToString();
+	}
+
+	// the example as a program of its own, started in folder with lines on its standard input
+	public static string Run(string folder, string lines) {
+		ProcessStartInfo start = new ProcessStartInfo("dotnet", typeof(Player).Assembly.Location) {
+			WorkingDirectory = folder, RedirectStandardInput = true, RedirectStandardOutput = true
+		};
+		using (Process run = Process.Start(start)) {
+			run.StandardInput.Write(lines);
+			run.StandardInput.Close();
+			string printed = run.StandardOutput.ReadToEnd();
+			run.WaitForExit();
+			return printed;
+		}
+	}
+}
