@@ -35,6 +35,23 @@ static class Play
 		return Press(new[] { "scene Title", "PushStartBt" }.Concat(buttons).ToArray());
 	}
 
+	// "c10012_A1*9 c10012_kettei": each button as often as it says
+	public static string[] Taps(string buttons) {
+		return buttons.Split(' ').SelectMany(b => b.Contains('*')
+			? Enumerable.Repeat(b.Split('*')[0], int.Parse(b.Split('*')[1])) : new[] { b }).ToArray();
+	}
+
+	// "item_j=2 pass_f=1": g_root's shared values
+	public static void Set(string state) {
+		foreach (string value in state.Split(' ', StringSplitOptions.RemoveEmptyEntries)) {
+			typeof(g_root).GetField(value.Split('=')[0]).SetValue(null, int.Parse(value.Split('=')[1]));
+		}
+	}
+
+	public static int Get(string name) {
+		return (int)typeof(g_root).GetField(name).GetValue(null);
+	}
+
 	public static GameObject Find(string name) {
 		return SceneManager.objects.First(o => o.name == name);
 	}

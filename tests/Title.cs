@@ -66,6 +66,7 @@ public class Title
 		Play.Run(folder, "PushStartBt\nMoveLeft\nSaveGame\n");
 
 		string printed = Play.Run(folder, "LoadGame\n");
+		Directory.Delete(folder, true);
 
 		Assert.StartsWith("scene Title\nContButton shown\nsound sound01\nscene Game_01\n", printed);
 		Assert.Contains("AllMap at (-3000, 3000, 0)", printed);
