@@ -24,16 +24,21 @@ public static class Player
 
 		string line;
 		while ((line = Console.ReadLine()) != null) {
-			string[] word = line.Trim().Split(' ');
-			if (word.Length == 2 && word[0] == "wait") {
-				for (int frame = int.Parse(word[1]); frame > 0; frame--) {
-					Frame();
-				}
-			} else if (word.Length == 2 && word[0] == "scene") {
-				Load(word[1]);
-			} else if (!Press(line.Trim())) {
-				Console.WriteLine("no such button: " + line);
+			Type(line);
+		}
+	}
+
+	// a button's name, "wait N" or "scene NAME"
+	public static void Type(string line) {
+		string[] word = line.Trim().Split(' ');
+		if (word.Length == 2 && word[0] == "wait") {
+			for (int frame = int.Parse(word[1]); frame > 0; frame--) {
+				Frame();
 			}
+		} else if (word.Length == 2 && word[0] == "scene") {
+			Load(word[1]);
+		} else if (!Press(line.Trim())) {
+			Console.WriteLine("no such button: " + line);
 		}
 	}
 
@@ -44,7 +49,7 @@ public static class Player
 	// as a Unity Button's OnClick would
 	public static bool Press(string button) {
 		foreach (MonoBehaviour script in Scripts()) {
-			MethodInfo method = script.GetType().GetMethod(button, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
+			MethodInfo method = script.GetType().GetMethod(button, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, System.Type.EmptyTypes);
 			if (method != null) {
 				method.Invoke(script, null);
 				return true;

@@ -17,17 +17,10 @@ static class Play
 		TextWriter shown = Console.Out;
 		Console.SetOut(printed);
 		foreach (string button in buttons) {
-			if (button.StartsWith("scene ")) {
-				Player.Load(button.Substring(6));
-			} else if (button.StartsWith("wait ")) {
-				for (int frame = int.Parse(button.Substring(5)); frame > 0; frame--) {
-					Player.Frame();
-				}
-			} else {
-				Assert.True(Player.Press(button), "no such button: " + button);
-			}
+			Player.Type(button);
 		}
 		Console.SetOut(shown);
+		Assert.DoesNotContain("no such button", printed.ToString());
 		return printed.ToString();
 	}
 

@@ -6,6 +6,9 @@ using Xunit;
 
 public class Title
 {
+	// the frog taken from the solved drawers, held, and the sound switched off
+	const string Progress = "MoveLeft c10024_3Tana c10035_Middle c10035_Top c10035_Bottom c10035_Top c10035_Bottom c10035_Top c10037_Kaeru Icon_A seButton";
+
 	[Fact]
 	public void ContinueShowsOnceAGameIsSaved() {
 		PlayerPrefs.SetInt("CHO_10_d_check", 0);
@@ -18,8 +21,7 @@ public class Title
 
 	[Fact]
 	public void NewGameResetsEveryValue() {
-		Play.NewGame("MoveLeft", "c10024_3Tana", "c10035_Middle", "c10035_Top", "c10035_Bottom", "c10035_Top", "c10035_Bottom", "c10035_Top",
-			"c10037_Kaeru", "Icon_A", "seButton");
+		Play.NewGame(Play.Taps(Progress));
 		g_root.dial_f[2] = 1;
 		g_root.pass_a = 1;
 
@@ -48,8 +50,8 @@ public class Title
 
 	[Fact]
 	public void ContinueReadsBackTheSavedGame() {
-		Play.NewGame("MoveLeft", "c10024_3Tana", "c10035_Middle", "c10035_Top", "c10035_Bottom", "c10035_Top", "c10035_Bottom", "c10035_Top",
-			"c10037_Kaeru", "Icon_A", "seButton", "SaveGame", "scene Title", "PushStartBt");
+		Play.NewGame(Play.Taps(Progress));
+		Play.Press("SaveGame", "scene Title", "PushStartBt");
 		g_root.hand = 1;
 
 		string printed = Play.Press("scene Title", "LoadGame");
