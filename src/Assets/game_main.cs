@@ -106,8 +106,8 @@ public class game_main : MonoBehaviour {
 	AudioSource sound13;
 	AudioSource sound14;
 
-	int width  = Screen.width;
-	int height = Screen.height;
+	int width;
+	int height;
 
 
 // ダイアル ディスプレイ
@@ -130,6 +130,8 @@ public Sprite[]     Dial_Fd_Pic    = new Sprite[5];
 	// Use this for initialization
 	void Start () {
 
+		width  = Screen.width;
+		height = Screen.height;
 		dial_a[0] = 0;
 		dial_a[1] = 0;
 		dial_a[2] = 0;

@@ -85,7 +85,9 @@ namespace UnityEngine {
 		}
 
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T();
+			Screen.making = true;
+			T c;
+			try { c = new T(); } finally { Screen.making = false; }
 			c.owner = this;
 			components.Add(c);
 			return c;
@@ -135,10 +137,21 @@ namespace UnityEngine {
 		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 	}
 
-	// set by the host; a tall phone by default
+	// set by the host; a tall phone by default. As in Unity, not to be read while a component is being made
 	public static class Screen {
-		public static int width = 1080;
-		public static int height = 1920;
+		internal static bool making;
+		private static int wide = 1080;
+		private static int high = 1920;
+
+		public static int width { get { return Read("get_width", wide); } set { wide = value; } }
+		public static int height { get { return Read("get_height", high); } set { high = value; } }
+
+		private static int Read(string name, int value) {
+			if (making) {
+				throw new InvalidOperationException(name + " is not allowed to be called from a MonoBehaviour constructor (or instance field initializer), call it in Awake or Start instead.");
+			}
+			return value;
+		}
 	}
 
 	public static class Input {

@@ -51,14 +51,16 @@ public class g_root: MonoBehaviour
 
 	private int d_check;
 
-	int width = Screen.width;
-    int height = Screen.height;
+	int width;
+    int height;
 
     public GameObject ContButton;
 
 	void Start()
 	{
 		sound01 = GetComponent<AudioSource>();
+		width = Screen.width;
+		height = Screen.height;
 
 
 		Input.multiTouchEnabled = false;
