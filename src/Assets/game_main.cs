@@ -358,7 +358,7 @@ public Sprite[]     Dial_Fd_Pic    = new Sprite[5];
 		if (g_root.item_k == 2) {
 			g_root.save_on = 1;
 
-			if((float)width * 1.6f > height){
+			if(width * 1.6f > height){
 				SceneManager.LoadScene("Ending_B");
 			}
 			else{
