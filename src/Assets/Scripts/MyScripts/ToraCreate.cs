@@ -21,10 +21,7 @@ public class ToraCreate : MonoBehaviour
 		tr_cnt++;
 		if(tr_cnt >= 60)
 		{
-			Vector3 position;
-			position.x = this.transform.position.x;
-			position.y = this.transform.position.y;
-			position.z = this.transform.position.z;
+			Vector3 position = this.transform.position;
 
 			position.x = Random.Range(-2.8f, 2.8f);
 			this.transform.position = position;
